@@ -18,7 +18,7 @@ namespace QueryableFun
         {
             var type = node.Type;
 
-            if (!IsQueryableEnumerator(type)) return base.VisitConstant(node);
+            if (!IsQueryableEnumerable(type)) return base.VisitConstant(node);
 
             // Only a public Sequence property declared on the constant's own runtime type is
             // found; if it is declared on a base type, GetProperty returns null and this throws.
@@ -27,7 +27,7 @@ namespace QueryableFun
             return Expression.Constant(value);
         }
 
-        private bool IsQueryableEnumerator(Type type)
+        private bool IsQueryableEnumerable(Type type)
         {
             if (!type.IsGenericType) return false;
 
