@@ -25,6 +25,6 @@ namespace Cyrania.Queryable
 			new System.Collections.ObjectModel.ReadOnlyCollection<CourseTeacher>(
 				System.Linq.Enumerable.ToList(
 					System.Linq.Enumerable.Select(Teacher.All,
-						person => new CourseTeacher {CourseId = person.Id / 100, TeacherId = person.Id})));
+						person => new CourseTeacher {CourseId = person.Id / Person.MinimumTeacherId, TeacherId = person.Id})));
 	}
 }
