@@ -8,7 +8,7 @@ namespace QueryableFun
     /// Mirrors an expression tree into a TreeView, one TreeNode per visited expression, with the
     /// expression kept in Tag.
     /// </summary>
-    public class ExpressionTreeBuilder : System.Linq.Expressions.ExpressionVisitor
+    public class ExpressionTreeBuilder : ExpressionVisitor
     {
         private TreeNode currentNode;
 

@@ -8,7 +8,7 @@ namespace QueryableFun
     /// Visitor that replaces each constant holding a QueryableEnumerable&lt;T&gt; with a constant
     /// of that object's Sequence value, so the tree no longer refers to the wrapper.
     /// </summary>
-    public class ExpressionTreeRemediator : System.Linq.Expressions.ExpressionVisitor
+    public class ExpressionTreeRemediator : ExpressionVisitor
     {
         private ExpressionTreeRemediator() { }
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Windows.Forms;
 using Cyrania.Queryable;
 
 namespace QueryableFun
