@@ -89,7 +89,7 @@ Source.Teachers.Join(
         };
 
         /// <summary>
-        /// Sorted by display name with the default ordinal-insensitive string comparer, e.g.
+        /// Sorted by display name with the default culture-sensitive string comparer, e.g.
         /// "Courses" before "CourseStudents" is decided by culture, not by insertion order.
         /// </summary>
         public static readonly List<KeyValuePair<string, string>> Queries =
